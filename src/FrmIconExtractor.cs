@@ -201,6 +201,7 @@ namespace IconExtractor
             // The handler holds its own copy of the colour, so the panel, handler and options must
             // be updated together, as in PnlIconBackgroundColor_Click.
             m_tIconHandler.BackgroundColor = m_tOptions.m_tIconBackgroundColor;
+            m_tOptions.m_tFormColors.AddExcludedControl(PnlIconBackgroundColor);
 
             ApplyOptions();
         }

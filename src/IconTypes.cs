@@ -5,7 +5,7 @@ namespace IconExtractor
     /// </summary>
     public enum IconTypes
     {
-        AssociatedIcons,
+        AssociatedIcon,
         ContainedIcons,
         AllContainedIcons
     }
