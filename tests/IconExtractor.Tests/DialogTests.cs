@@ -11,7 +11,7 @@ namespace IconExtractor.Tests
     public class DialogTests : TestHelper
     {
         [Fact]
-        public void OptionsOkRecoloursTheMainWindowAndCancelChangesNothing()
+        public void OptionsOkAppliesColoursAndFontAndCancelChangesNothing()
         {
             FrmIconExtractor tForm = Start();
             Color tBackground = Field<Panel>(tForm, "PnlIconBackgroundColor").BackColor;
@@ -25,6 +25,12 @@ namespace IconExtractor.Tests
                 });
                 Call(tOptions, "PnlColorEditFont_Click", Field<Panel>(tOptions, "PnlColorButton"), EventArgs.Empty);
                 tPreview = Field<Button>(tOptions, "BtnOK").BackColor;
+                WhenDialogOpens(tFontDialog =>
+                {
+                    Field<FontDialog>(tOptions, "FodFont").Font = new Font("DejaVu Sans Mono", 12F);
+                    Press(tFontDialog, "OK");
+                });
+                Click(tOptions, "BtnFont_Click");
                 Field<CheckBox>(tOptions, "ChkClipboardAsText").Checked = true;
                 Field<Button>(tOptions, "BtnOK").PerformClick();
             });
@@ -33,6 +39,7 @@ namespace IconExtractor.Tests
             Assert.Equal(Color.Red.ToArgb(), Field<Button>(tForm, "BtnCopy").BackColor.ToArgb());
             Assert.Equal(tBackground, Field<Panel>(tForm, "PnlIconBackgroundColor").BackColor);
             Assert.True(tForm.m_tOptions.m_bClipboardAsText);
+            Assert.Equal("DejaVu Sans Mono", tForm.Font.Name);
 
             WhenDialogOpens(tOptions =>
             {
@@ -46,6 +53,8 @@ namespace IconExtractor.Tests
             tForm = Start();
             Assert.Equal(Color.Red.ToArgb(), Field<Button>(tForm, "BtnCopy").BackColor.ToArgb());
             Assert.True(tForm.m_tOptions.m_bClipboardAsText);
+            Assert.Equal("DejaVu Sans Mono", tForm.Font.Name);
+            Assert.Equal(12F, tForm.Font.Size);
         }
 
         [Fact]
