@@ -41,6 +41,9 @@ namespace IconExtractor.Tests
         protected static FrmIconExtractor Start()
         {
             FrmIconExtractor tForm = new FrmIconExtractor();
+            // Mono's file dialogs go back to their last folder, which a former run may have deleted.
+            Field<OpenFileDialog>(tForm, "OpdFile").InitialDirectory = Path.GetTempPath();
+            Field<SaveFileDialog>(tForm, "SvdFile").InitialDirectory = Path.GetTempPath();
             tForm.Show();
             Application.DoEvents();
             return tForm;
