@@ -48,7 +48,7 @@ namespace IconExtractor
 
         /// <summary>
         /// Whether BeginUpdate was called on LisIcons for the current run. EndUpdate is then owed
-        /// exactly once, by either the timer or the Stop button.
+        /// exactly once, by the timer, the Stop button or the next run.
         /// </summary>
         bool m_bFillListView = false;
 
@@ -242,6 +242,9 @@ namespace IconExtractor
         //-----------------------------------------------------------------------------
         private void FrmIconExtractor_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            // A running extraction is stopped, so its worker doesn't wait on the closed form.
+            if (TimExtract.Enabled == true) BtnStop_Click(sender, e);
+
             // update position and size of window
             m_tOptions.m_tWindowPos.GetFromForm(this, m_bWasMaximized);
 
@@ -345,6 +348,7 @@ namespace IconExtractor
                 {
                     FrmMessageBox tMessageBox = new FrmMessageBox(this.Font, m_tLanguage, m_tOptions, this);
                     tMessageBox.DoMessageBox(m_sMFailedToSave, FrmMessageBox.MessageBoxType.MBT_ERROR);
+                    tMessageBox.Dispose();
                 }
             }
         }
@@ -358,7 +362,7 @@ namespace IconExtractor
             {
                 ToolStripMenuItem menItem = (ToolStripMenuItem)sender;
                 PerfromSelectFile(menItem.Tag.ToString(), true);
-                AddRecent(EdtFileName.Text, true);
+                AddRecent(menItem.Tag.ToString(), true);
             }
             catch (Exception)
             {
@@ -557,6 +561,7 @@ namespace IconExtractor
                     // the form again.
                     ApplyOptions();
                 }
+                tOptions.Dispose();
             }
             
         //-----------------------------------------------------------------------------
@@ -573,6 +578,7 @@ namespace IconExtractor
                 // are set again.
                 SetLanguage(m_tOptions.m_sLanguageFile);
             }
+            tLanguages.Dispose();
         }
 
         //-----------------------------------------------------------------------------
@@ -583,6 +589,7 @@ namespace IconExtractor
             FrmHelp tHelp = new FrmHelp(this.Font, m_tLanguage, m_tOptions);
 
             tHelp.ShowDialog();
+            tHelp.Dispose();
         }
 
         //-----------------------------------------------------------------------------
@@ -593,6 +600,7 @@ namespace IconExtractor
         FrmInfo tInfo = new FrmInfo(this.Font, m_tLanguage, m_tOptions);
 
                 tInfo.ShowDialog();
+                tInfo.Dispose();
         }
         #endregion
 
@@ -673,7 +681,8 @@ namespace IconExtractor
         //-----------------------------------------------------------------------------
         private void LisIcons_KeyUp(object sender, KeyEventArgs e)
         {
-            // Ctrl+A selects all, Ctrl+Shift+A inverts the selection, and Ctrl+C copies.
+            // Ctrl+A selects all, Ctrl+Shift+A inverts the selection, and Ctrl+C copies, which like
+            // the Edit menu is off while the worker fills the icon list.
             if ((e.Control == true) && (e.Shift == false) && (e.KeyCode == Keys.A))
             {
                 MenSelectAll_Click(sender, e);
@@ -682,7 +691,7 @@ namespace IconExtractor
             {
                 MenInvertSelection_Click(sender, e);
             }
-            else if ((e.Control == true) && (e.Shift == false) && (e.KeyCode == Keys.C))
+            else if ((e.Control == true) && (e.Shift == false) && (e.KeyCode == Keys.C) && (MenEdit.Enabled == true))
             {
                 MenCopy_Click(sender, e);
             }
@@ -760,6 +769,15 @@ namespace IconExtractor
                 {
                     m_tThread.Abort();
                     m_tThread = null;
+                }
+                // A run the timer hasn't ended yet is ended as the timer does, after what its
+                // worker still queued has run, so its BeginUpdate is balanced before the next one
+                // and none of its icons stays in the image list.
+                if (TimExtract.Enabled == true)
+                {
+                    TimExtract.Enabled = false;
+                    Application.DoEvents();
+                    EndPerformExtractIcons();
                 }
 
                 // These fields are the worker's input and must be set before Start.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -95,6 +96,18 @@ namespace IconExtractor.Tests
             string sText = Path.Combine(m_sWorkDir, "a.txt");
             File.WriteAllText(sText, "x");
             string[] saFiles = { Path.Combine(m_sWorkDir, "missing.exe"), sText, m_sExe };
+
+            // dropped while icons are extracted: the old run is ended and none of its images stays
+            Field<ComboBox>(tForm, "CbbIconType").SelectedIndex = (int)IconTypes.AllContainedIcons;
+            Field<TextBox>(tForm, "EdtFileName").Text = m_sExe;
+            Click(tForm, "MenExtract_Click");
+            while ((Field<ListView>(tForm, "LisIcons").Items.Count == 0) && Field<System.Windows.Forms.Timer>(tForm, "TimExtract").Enabled) Application.DoEvents();
+            // the worker now waits for its next icon to be added
+            Thread.Sleep(100);
+            Call(tForm, "FrmIconExtractor_DragDrop", tForm, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { m_sExe }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            WaitForExtraction(tForm);
+            Assert.Equal(3, Field<ListView>(tForm, "LisIcons").Items.Count);
+            Assert.Equal(3, Field<ImageList>(tForm, "ImlIcons").Images.Count);
 
             // (*.EXE) is chosen: the text file is passed over
             Field<OpenFileDialog>(tForm, "OpdFile").FilterIndex = 3;

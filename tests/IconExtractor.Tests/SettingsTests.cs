@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,6 +34,16 @@ namespace IconExtractor.Tests
             Assert.Equal((int)IconTypes.AllContainedIcons, Field<ComboBox>(tForm, "CbbIconType").SelectedIndex);
             Assert.Equal(new[] { sOther, m_sExe }, RecentFiles(tForm));
             Assert.Equal("File", Field<ToolStripMenuItem>(tForm, "MenFile").Text);
+
+            // closing while icons are extracted ends the worker
+            tForm = Start();
+            Field<TextBox>(tForm, "EdtFileName").Text = m_sExe;
+            Click(tForm, "MenExtract_Click");
+            // the worker now waits for its first change of the list
+            Thread.Sleep(100);
+            Thread tWorker = Field<Thread>(tForm, "m_tThread");
+            tForm.Close();
+            Assert.True(tWorker.Join(5000));
         }
 
         [Fact]
