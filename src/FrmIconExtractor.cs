@@ -91,7 +91,7 @@ namespace IconExtractor
         private System.Windows.Forms.ToolStripSeparator MenRecentLine;
         private System.Windows.Forms.ToolStripMenuItem MenClear;
         private System.Windows.Forms.ToolStripMenuItem MenDeactivate;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripSeparator MenFileLine02;
         private System.Windows.Forms.ToolStripMenuItem MenView;
         private System.Windows.Forms.ToolStripMenuItem MenLanguage;
         private System.Windows.Forms.ToolStripMenuItem MenHelp;
@@ -294,7 +294,7 @@ namespace IconExtractor
                     if ((sExtension != ClassOptions.ICONEX_FILETYPE_DLL) && (sExtension != ClassOptions.ICONEX_FILETYPE_EXE))
                         continue;
                 }
-                PerfromSelectFile(sFileName, true);
+                PerformSelectFile(sFileName, true);
                 AddRecent(sFileName, true);
                 // Only the first dropped file that exists and passes the filter is opened. The
                 // rest are ignored.
@@ -322,7 +322,7 @@ namespace IconExtractor
         {
         if (OpdFile.ShowDialog() == DialogResult.OK)
             {
-                PerfromSelectFile(OpdFile.FileName, true);
+                PerformSelectFile(OpdFile.FileName, true);
                 AddRecent(OpdFile.FileName, true);
             }
         }
@@ -332,7 +332,7 @@ namespace IconExtractor
         //-----------------------------------------------------------------------------
         private void MenExtract_Click(object sender, EventArgs e)
         {
-            // The text box is used as typed. Unlike PerfromSelectFile, no existence check is made
+            // The text box is used as typed. Unlike PerformSelectFile, no existence check is made
             // here.
             PerformExtractIcons(EdtFileName.Text, true);
         }
@@ -361,7 +361,7 @@ namespace IconExtractor
             try
             {
                 ToolStripMenuItem menItem = (ToolStripMenuItem)sender;
-                PerfromSelectFile(menItem.Tag.ToString(), true);
+                PerformSelectFile(menItem.Tag.ToString(), true);
                 AddRecent(menItem.Tag.ToString(), true);
             }
             catch (Exception)
@@ -701,7 +701,7 @@ namespace IconExtractor
         //-----------------------------------------------------------------------------
         // Purpose: Selects a file and it's icons.
         //-----------------------------------------------------------------------------
-        void PerfromSelectFile(String sFileName, bool bExtractIcons)
+        void PerformSelectFile(String sFileName, bool bExtractIcons)
         {
             // Missing files are ignored, and the text box keeps its previous content.
             if (System.IO.File.Exists(sFileName) == false) return;
@@ -1050,7 +1050,7 @@ namespace IconExtractor
             this.MenRecentLine = new System.Windows.Forms.ToolStripSeparator();
             this.MenClear = new System.Windows.Forms.ToolStripMenuItem();
             this.MenDeactivate = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            this.MenFileLine02 = new System.Windows.Forms.ToolStripSeparator();
             this.MenExit = new System.Windows.Forms.ToolStripMenuItem();
             this.MenEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.MenSelectAll = new System.Windows.Forms.ToolStripMenuItem();
@@ -1158,7 +1158,7 @@ namespace IconExtractor
             this.MenSaveAs,
             this.MenFileLine01,
             this.MenRecent,
-            this.toolStripMenuItem1,
+            this.MenFileLine02,
             this.MenExit});
             this.MenFile.Name = "MenFile";
             this.MenFile.Size = new System.Drawing.Size(37, 20);
@@ -1222,10 +1222,10 @@ namespace IconExtractor
             this.MenDeactivate.Text = "Deactivate";
             this.MenDeactivate.Click += new System.EventHandler(this.MenDeactivate_Click);
             // 
-            // toolStripMenuItem1
+            // MenFileLine02
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(160, 6);
+            this.MenFileLine02.Name = "MenFileLine02";
+            this.MenFileLine02.Size = new System.Drawing.Size(160, 6);
             // 
             // MenExit
             // 
