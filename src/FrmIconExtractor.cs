@@ -276,14 +276,14 @@ namespace IconExtractor
         //-----------------------------------------------------------------------------
         private void FrmIconExtractor_DragDrop(object sender, DragEventArgs e)
         {
-            String[] s = (String[])e.Data.GetData(DataFormats.FileDrop);
+            String[] saFileNames = (String[])e.Data.GetData(DataFormats.FileDrop);
             bool bFilter = false;
             // Filter index 1 is "(*.*)". Any other filter limits dropped files to .dll and .exe.
             if (OpdFile.FilterIndex != 1) bFilter = true;
 
-            for (int i = 0; i < s.Length; ++i)
+            for (int i = 0; i < saFileNames.Length; ++i)
             {
-                String sFileName = (String)s[i];
+                String sFileName = saFileNames[i];
                 // The extension is lowercased so the comparison with the extension constants is
                 // case-insensitive.
                 String sExtension = System.IO.Path.GetExtension(sFileName).ToLower();
