@@ -476,9 +476,9 @@ namespace IconExtractor
         //-----------------------------------------------------------------------------
         private void MenCopy_Click(object sender, EventArgs e)
         {
-        // Index 2 is "Contained icons (all sizes)". Only that type uses GetIconAsBitmap. The other
-        // types use GetIconAsBitmapSimple.
-        bool bExtract = (CbbIconType.SelectedIndex != 2);
+        // Only "Contained icons (all sizes)" uses GetIconAsBitmap. The other types use
+        // GetIconAsBitmapSimple.
+        bool bExtract = ((IconTypes)CbbIconType.SelectedIndex != IconTypes.AllContainedIcons);
         // With nothing selected, the first icon is copied.
         bool bNoSelection = ((LisIcons.SelectedItems == null) || (LisIcons.SelectedItems.Count == 0));
         for (int i = 0; i < LisIcons.Items.Count; i++)
@@ -728,9 +728,9 @@ namespace IconExtractor
             string sPath = m_tOptions.AddPathSeparator(System.IO.Path.GetDirectoryName(sFileName));
 
             bool bFirst = true;
-            // This matches MenCopy: only type index 2 asks SaveIconToFile for the non-extracted
-            // form.
-            bool bExtract = (CbbIconType.SelectedIndex != 2);
+            // This matches MenCopy: only AllContainedIcons asks SaveIconToFile for the
+            // non-extracted form.
+            bool bExtract = ((IconTypes)CbbIconType.SelectedIndex != IconTypes.AllContainedIcons);
             for (int i = 0; i < LisIcons.Items.Count; i++)
             {
                 if (LisIcons.Items[i].Selected == true)
