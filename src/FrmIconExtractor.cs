@@ -901,18 +901,12 @@ namespace IconExtractor
         {
             string sName = "";
             string sFileName = "";
-            string sDefLang = "";
 
             // This is a separate reader for the language list, so m_tLanguage keeps its loaded
             // strings.
             ClassInit tIni = new ClassInit(false, m_tOptions.m_sCharsetInternal);
 
             m_tOptions.m_sLanguagesFile = m_tOptions.m_sHomeBase + ClassOptions.LANGUAGE_FILE;
-            // given default language
-            if (sDefLanguage != "")
-            {
-                sDefLang = sDefLanguage;
-            }
             // clear language
             m_tOptions.m_sLanguageFile = "";
             // When the language file name is empty, no file is loaded. Texts come from the entries
@@ -922,9 +916,9 @@ namespace IconExtractor
             if (tIni.LoadFromFile(m_tOptions.m_sLanguagesFile, true) == true)
             {
                 // default language
-                if (sDefLang == "")
+                if (sDefLanguage == "")
                 {
-                    sDefLang = tIni.EntryGetString(ClassOptions.LANGUAGE_DEFAULT, "");
+                    sDefLanguage = tIni.EntryGetString(ClassOptions.LANGUAGE_DEFAULT, "");
                 }
 
                 // search the default language
@@ -937,10 +931,10 @@ namespace IconExtractor
                     // stays empty.
                     while ((sName != "") && (sFileName != ""))
                     {
-                        if (sName == sDefLang)
+                        if (sName == sDefLanguage)
                         {
                             m_tOptions.m_sLanguageFile = (m_tOptions.m_sHomeBase + sFileName);
-                            m_tOptions.m_sLanguageName = sDefLang;
+                            m_tOptions.m_sLanguageName = sDefLanguage;
                             break;
                         }
 
