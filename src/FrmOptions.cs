@@ -183,9 +183,7 @@ namespace IconExtractor
         {
             // Resetting uses the system icon title font and clears the flag, so the stored font is
             // marked as not in use.
-            Font tTempFont = SystemFonts.IconTitleFont;
-
-            this.Font = tTempFont;
+            this.Font = SystemFonts.IconTitleFont;
             this.PnlBackground.Font = this.Font;
             // Syncs the font dialog so it next opens on the reset font.
             this.FodFont.Font = this.Font;
@@ -243,7 +241,7 @@ namespace IconExtractor
             this.m_tOptions.m_bUseFontSettings = this.m_bUseFontSettings;
             // Name and size are saved even when the flag is false.
             this.m_tOptions.m_sFontName = this.Font.Name;
-            this.m_tOptions.m_fFontSize = (float)this.Font.Size;
+            this.m_tOptions.m_fFontSize = this.Font.Size;
 
             return;
         }
